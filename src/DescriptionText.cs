@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public partial class DescriptionText : MonoBehaviour {
+    public string GetText()
+    {
+        return text;
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public partial class MaterialSwitch : MonoBehaviour {
+    public Material GetDefault()
+    {
+        return defaultMaterial;
+    }
+
+    public Material GetHighlight()
+    {
+        return highlightMaterial;
+    }
+}
