@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class DescriptionText : MonoBehaviour {
+    public string text;
+
     public string GetText()
     {
         return text;

@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class MaterialSwitch : MonoBehaviour {
+    public Material defaultMaterial;
+    public Material highlightMaterial;
+
     public Material GetDefault()
     {
         return defaultMaterial;

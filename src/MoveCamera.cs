@@ -3,12 +3,17 @@ using UnityEngine;
 
 public partial class MoveCamera : MonoBehaviour {
 
+    public GameObject parentObj;
+
     public float speed = 10.0f;
 
     public float rangeUp = 45f;
     public float rangeDown = 45f;
     public float rangeLeft = 45f;
     public float rangeRight = 45f;
+
+    private float rotationX;
+    private float rotationY;
 
     private void Awake()
     {

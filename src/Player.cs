@@ -12,6 +12,8 @@ public partial class Player : MonoBehaviour {
 
     public float gravity = 20;
 
+    private float verticalSpeed;
+
     private CharacterController controller;
 
     private Animator anim;

@@ -5,6 +5,11 @@ using UnityEngine.UI;
 public partial class RayCastHighlight : MonoBehaviour
 {
     public string selectableTag = "Selectable";
+    public GameObject player;
+
+    private Dictionary<GameObject, bool> currentlySelected;
+    private GameObject currSelected;
+    private Transform selectedObject;
 
     void Start()
     {

@@ -6,6 +6,8 @@ public partial class ThirdPersonCamera : MonoBehaviour {
     public float currentY = 45.0f;
     public float sensitivityX = 20.0f;
     public float sensitivityY = 20.0f;
+    public Transform lookAt;
+    private const float Y_ANGLE_MAX = 50.0f;
     
     Transform camTransform;
 
