@@ -32,8 +32,6 @@ public partial class MoveCamera : MonoBehaviour {
         rotationX -= speed * Input.GetAxis("Mouse Y");
         rotationY += speed * Input.GetAxis("Mouse X");
 
-        AdjustRangeX();
-
         rotationX = Mathf.Clamp(rotationX, rangeUp, rangeDown);
         rotationY = Mathf.Clamp(rotationY, rangeLeft, rangeRight);
 

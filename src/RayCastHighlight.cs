@@ -29,7 +29,7 @@ public partial class RayCastHighlight : MonoBehaviour
         {
             Select();
         }
-        else if (!Check(CreateRay()) && currSelected && currentlySelected[currSelected])
+        else if ((!Check(CreateRay()) || selectedObject.gameObject != currSelected) && currSelected && currentlySelected[currSelected])
         {
             Deselect();
         }
@@ -68,8 +68,9 @@ public partial class RayCastHighlight : MonoBehaviour
         {
             Render.material = 
                 currSelected.GetComponent<MaterialSwitch>().GetDefault();
-            currSelected = null;
         }
+
+        currSelected = null;
 
         GameObject.FindGameObjectWithTag("Description").GetComponent<Text>().text = "";
     }

@@ -19,7 +19,7 @@ public class GameTests
     [Fact]
     public void MouseLook()
     {
-        Assert.Contains("turned (-45.0, 20.0, 0.0)", Game.Frame("0 0 2 9"));
+        Assert.Contains("turned (-45.0, 45.0, 0.0)", Game.Frame("0 0 9 9"));
     }
 
     [Fact]
@@ -38,5 +38,7 @@ public class GameTests
         Game.Frame("0 0 9 0");
         Assert.EndsWith("text ''", Game.Frame("0 0 0 0"));
         Assert.Same(materials.GetDefault(), box.GetComponent<Renderer>().material);
+        Assert.EndsWith("text 'A blue ball'", Game.Frame("0 0 0 9"));
+        Assert.EndsWith("text ''", Game.Frame("0 0 0 0"));
     }
 }

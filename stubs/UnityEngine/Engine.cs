@@ -21,7 +21,6 @@ public struct Quaternion
 {
     public Vector3 eulerAngles;
     public static Quaternion Euler(float x, float y, float z) => new() { eulerAngles = new(x, y, z) };
-    // Turns about X, then about Y; no roll, as nothing here passes a Z angle.
     public static Vector3 operator *(Quaternion q, Vector3 v)
     {
         var (sx, cx) = MathF.SinCos(q.eulerAngles.x * MathF.PI / 180);
