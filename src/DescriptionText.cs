@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class DescriptionText : MonoBehaviour {
+public class DescriptionText : MonoBehaviour {
     public string text;
 
     public string GetText()

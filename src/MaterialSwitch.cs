@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class MaterialSwitch : MonoBehaviour {
+public class MaterialSwitch : MonoBehaviour {
     public Material defaultMaterial;
     public Material highlightMaterial;
 

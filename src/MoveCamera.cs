@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class MoveCamera : MonoBehaviour {
+public class MoveCamera : MonoBehaviour {
 
     public GameObject parentObj;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Player : MonoBehaviour {
+public class Player : MonoBehaviour {
 
     public float speed = 600;
 

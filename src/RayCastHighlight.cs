@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class RayCastHighlight : MonoBehaviour
+public class RayCastHighlight : MonoBehaviour
 {
     public string selectableTag = "Selectable";
     public GameObject player;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ThirdPersonCamera : MonoBehaviour {
+public class ThirdPersonCamera : MonoBehaviour {
     public float distance = 5.0f;
     public float currentX = 0.0f;
     public float currentY = 45.0f;
